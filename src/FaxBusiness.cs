@@ -1,0 +1,42 @@
+using System;
+using Wayfarer.RemotingEvent.ICommon;
+
+namespace Wayfarer.RemotingEvent.RemoteObj
+{
+	public class FaxBusiness : MarshalByRefObject, IFaxBusiness
+	{
+		/// <summary>
+		/// Static, so all instances and clients share one subscriber list.
+		/// </summary>
+		private static FaxEventHandler m_FaxSendedEvent;
+		public static event FaxEventHandler FaxSendedEvent
+		{
+			// Synchronized on a static accessor locks the type, serializing add and remove.
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+			add
+			{
+				FaxBusiness.m_FaxSendedEvent = (FaxEventHandler)System.Delegate.Combine(FaxBusiness.m_FaxSendedEvent, value);
+			}
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+			remove
+			{
+				FaxBusiness.m_FaxSendedEvent = (FaxEventHandler)System.Delegate.Remove(FaxBusiness.m_FaxSendedEvent, value);
+			}
+		}
+
+		public void SendFax(string fax)
+		{
+			if (FaxBusiness.m_FaxSendedEvent != null)
+			{
+				FaxBusiness.m_FaxSendedEvent(fax);
+			}
+		}
+		/// <summary>
+		/// Returning null gives an infinite lease, so the object lives as long as the host.
+		/// </summary>
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+	}
+}
