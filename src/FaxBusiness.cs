@@ -26,9 +26,20 @@ namespace Wayfarer.RemotingEvent.RemoteObj
 
 		public void SendFax(string fax)
 		{
-			if (FaxBusiness.m_FaxSendedEvent != null)
+			FaxEventHandler handlers = FaxBusiness.m_FaxSendedEvent;
+			if (handlers != null)
 			{
-				FaxBusiness.m_FaxSendedEvent(fax);
+				foreach (FaxEventHandler handler in handlers.GetInvocationList())
+				{
+					try
+					{
+						handler(fax);
+					}
+					catch (System.Runtime.Remoting.RemotingException)
+					{
+						FaxBusiness.FaxSendedEvent -= handler;
+					}
+				}
 			}
 		}
 		/// <summary>

@@ -11,6 +11,7 @@ public class FaxBusinessTests
 		var got = new List<string>();
 		FaxEventHandler handler = got.Add;
 		new FaxBusiness().SendFax("none");
+		FaxBusiness.FaxSendedEvent += fax => throw new System.Runtime.Remoting.RemotingException();
 		FaxBusiness.FaxSendedEvent += handler;
 		new FaxBusiness().SendFax("a");
 		new FaxBusiness().SendFax("b");
