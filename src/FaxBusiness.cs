@@ -15,18 +15,18 @@ namespace Wayfarer.RemotingEvent.RemoteObj
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			add
 			{
-				FaxBusiness.m_FaxSendedEvent = (FaxEventHandler)System.Delegate.Combine(FaxBusiness.m_FaxSendedEvent, value);
+				m_FaxSendedEvent = (FaxEventHandler)Delegate.Combine(m_FaxSendedEvent, value);
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove
 			{
-				FaxBusiness.m_FaxSendedEvent = (FaxEventHandler)System.Delegate.Remove(FaxBusiness.m_FaxSendedEvent, value);
+				m_FaxSendedEvent = (FaxEventHandler)Delegate.Remove(m_FaxSendedEvent, value);
 			}
 		}
 
 		public void SendFax(string fax)
 		{
-			FaxEventHandler handlers = FaxBusiness.m_FaxSendedEvent;
+			FaxEventHandler handlers = m_FaxSendedEvent;
 			if (handlers != null)
 			{
 				foreach (FaxEventHandler handler in handlers.GetInvocationList())
@@ -37,7 +37,7 @@ namespace Wayfarer.RemotingEvent.RemoteObj
 					}
 					catch (System.Runtime.Remoting.RemotingException)
 					{
-						FaxBusiness.FaxSendedEvent -= handler;
+						FaxSendedEvent -= handler;
 					}
 				}
 			}
